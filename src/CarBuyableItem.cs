@@ -67,8 +67,8 @@ public class CarBuyableItem : BuyableItem, System.ICloneable
 
 	private void CountHealthBonus()
 	{
-		healthBonus = 1f;
 		var vynil = GetItemInSlot(BuyableItemType.Vynil);
+		healthBonus = 1f;
 
 		if (vynil != null)
 		{
@@ -103,8 +103,8 @@ public class CarBuyableItem : BuyableItem, System.ICloneable
 
 	private void CountFuel()
 	{
-		fuelBonus = 1f;
 		var disk = GetItemInSlot(BuyableItemType.Disk);
+		fuelBonus = 1f;
 
 		if (disk != null)
 		{
@@ -139,14 +139,14 @@ public class CarBuyableItem : BuyableItem, System.ICloneable
 				continue;
 			}
 
-			var garageItem = GarageItemsObserver.Instance.GetItem(itemId);
+			var garageItem = GarageManager.Instance.GetItem(itemId);
 			
 			if (garageItem == null)
 			{
 				continue;
 			}
 
-			carBonus += garageItem.bonus - 1f;
+			carBonus += garageItem.BuyableItem.itemBonus - 1f;
 		}
 	}
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Assets.Model;
 
 public class CarBuyableItemView : BuyableItemView
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Facebook.Unity;
+using Assets.Model;
 
 public class HighScoresBestSenders : MonoBehaviour 
 {

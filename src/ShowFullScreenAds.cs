@@ -5,6 +5,7 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 using System;
+using Assets.Model;
 
 public class ShowFullScreenAds : MonoBehaviour
 {

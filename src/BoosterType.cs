@@ -1,0 +1,5 @@
+public enum BoosterType
+{
+	Money,
+	Score
+}

@@ -1,0 +1,4 @@
+// Stand-in for the AdColony video ad network (see VideoAdsStandIn).
+public class AdColonyVideoAds : VideoAdsStandIn
+{
+}

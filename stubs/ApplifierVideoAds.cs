@@ -1,0 +1,4 @@
+// Stand-in for the Applifier video ad network (see VideoAdsStandIn).
+public class ApplifierVideoAds : VideoAdsStandIn
+{
+}

@@ -1,0 +1,14 @@
+// Stand-in for UnityEngine.SocialPlatforms.ILocalUser: the signed-in player of a social platform.
+using System;
+
+namespace UnityEngine.SocialPlatforms
+{
+	public interface ILocalUser : IUserProfile
+	{
+		void Authenticate(Action<bool> callback);
+		void LoadFriends(Action<bool> callback);
+		IUserProfile[] friends { get; }
+		bool authenticated { get; }
+		bool underage { get; }
+	}
+}

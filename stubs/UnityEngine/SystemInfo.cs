@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.SystemInfo: this machine's name.
+namespace UnityEngine
+{
+	public static class SystemInfo
+	{
+		public static string deviceName
+		{
+			get { return System.Environment.MachineName; }
+		}
+	}
+}
