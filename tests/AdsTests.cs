@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Assets.Model;
@@ -70,10 +71,11 @@ public class AdsTests : IDisposable
 	[Fact]
 	public void TheBundleTheCodeNamesGetsARewardedVideoOrOnAndroidABanner()
 	{
-		// Unity's part sets the identifier that LoadFullScreen compares with: its one string.
+		// Unity's part sets the identifier that LoadFullScreen compares with: its one string (ldstr).
 		var method = typeof(ShowFullScreenAds).GetMethod("LoadFullScreen");
 		var il = method.GetMethodBody().GetILAsByteArray();
-		Application.bundleIdentifier = method.Module.ResolveString(BitConverter.ToInt32(il, Array.IndexOf(il, (byte)0x72) + 1));
+		var ldstr = Enumerable.Range(0, il.Length - 4).First(i => il[i] == 0x72 && il[i + 4] == 0x70);
+		Application.bundleIdentifier = method.Module.ResolveString(BitConverter.ToInt32(il, ldstr + 1));
 
 		Assert.Null(ShowFullScreenAds.LoadFullScreen());
 		Assert.Equal(Default.GOLD + 500, DataModel.PlayerInfo.Gold);
