@@ -84,6 +84,8 @@ public class Loom : MonoBehaviour
     {
     	Handle(www.text, www.error, callback);
     }
+
+    www.Dispose();
   }
 
   private static void Handle(string response, string error, Action<Result<string>> callback)
@@ -144,11 +146,11 @@ public class Loom : MonoBehaviour
 		Initialize();
 
     // Blocks the calling thread until a slot is free.
-    while (numThreads >= maxThreads) {
+    while (Interlocked.Increment (ref numThreads) > maxThreads) {
+      Interlocked.Decrement (ref numThreads);
       Thread.Sleep(1);
     }
 
-    Interlocked.Increment (ref numThreads);
     ThreadPool.QueueUserWorkItem(RunAction, a);
 
     return null;
@@ -169,6 +171,7 @@ public class Loom : MonoBehaviour
 	{
 		if (instance == this) {
 			instance = null;
+			initialized = false;
 		}
 	}
 

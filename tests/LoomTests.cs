@@ -17,6 +17,13 @@ public class LoomTests
 
 		Loom.Instance.gameObject.SendMessage("Update");
 		Assert.True(ran);
+
+		// Once the object is disabled, as on a scene change, the next use makes a new one.
+		Loom.Instance.gameObject.SendMessage("OnDisable");
+		ran = false;
+		Loom.QueueOnMainThread(() => ran = true);
+		Loom.Instance.gameObject.SendMessage("Update");
+		Assert.True(ran);
 	}
 
 	[Fact]

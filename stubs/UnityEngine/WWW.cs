@@ -1,11 +1,11 @@
 // Stand-in for UnityEngine.WWW: a real HTTP request through HttpClient, made as it is created, so
 // that it is done when a coroutine yields it. error is null on success, else the failing status or
-// the connection failure.
+// the connection failure. Nothing is held once the request is done, so Dispose has nothing to free.
 using System.Net.Http;
 
 namespace UnityEngine
 {
-	public class WWW
+	public class WWW : System.IDisposable
 	{
 		private static readonly HttpClient client = new HttpClient();
 
@@ -37,6 +37,10 @@ namespace UnityEngine
 			}
 
 			isDone = true;
+		}
+
+		public void Dispose()
+		{
 		}
 	}
 }
