@@ -74,7 +74,7 @@ public class ShowFullScreenAds : MonoBehaviour
 					if(success)
 					{
 						PlayerInfo playerInfo = DataModel.PlayerInfo;
-						playerInfo.Gold = (int) playerInfo.Gold + 500;
+						playerInfo.Gold = playerInfo.Gold + 500;
 					}
 				};
 				AdColony.OfferV4VC(false);
