@@ -36,7 +36,7 @@ public class ShowFullScreenAds : MonoBehaviour
 		}
 		if(DataModel.PlayerInfo.PaidOnce)
 			return;
-		showCount = (showCount + 1) % 3;
+		showCount = (showCount + 1) % Constants.Default.SHOW_ADS_COUNT;
 		if (showCount == 0)
 		{
 			LoadFullScreen();
